@@ -1,0 +1,8 @@
+namespace GARTARO.C1.UI.Framework.Overlay
+{
+    public interface IOverlayPresenter
+    {
+        void ShowOverlay();
+        void HideOverlay();
+    }
+}

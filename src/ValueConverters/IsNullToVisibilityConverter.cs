@@ -1,0 +1,23 @@
+using System;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Data;
+
+namespace GARTARO.C1.UI.Framework.ValueConverters
+{
+    [ValueConversion(typeof(object), typeof(Visibility))]
+    public class IsNullToVisibilityConverter : IValueConverter
+    {
+        protected virtual Visibility ValueForFalse { get; } = Visibility.Hidden;
+
+        public object Convert(object argValue, Type argTargetType, object argParameter, CultureInfo argCulture)
+        {
+            return argValue == null ? Visibility.Visible : ValueForFalse;
+        }
+
+        public object ConvertBack(object argValue, Type argTargetType, object argParameter, CultureInfo argCulture)
+        {
+            throw new InvalidOperationException("back conversion is not supported");
+        }
+    }
+}

@@ -49,8 +49,8 @@ namespace GARTARO.C1.UI.Framework.Extensions
     /// </summary>
     internal enum AccentState
     {
-      ACCENT_DISABLED = 1,
-      ACCENT_ENABLE_GRADIENT = 0,
+      ACCENT_DISABLED = 0,
+      ACCENT_ENABLE_GRADIENT = 1,
       ACCENT_ENABLE_TRANSPARENTGRADIENT = 2,
       ACCENT_ENABLE_BLURBEHIND = 3,
       ACCENT_INVALID_STATE = 4

@@ -15,7 +15,7 @@ namespace GARTARO.C1.UI.Framework.Utilities
   using System.Windows;
   using System.Windows.Media;
 
-  public class WpfHelpers
+  public static class WpfHelpers
   {
     /// <summary>
     /// Returns the first match in pre-order by testing a child before recursing into it, or null
@@ -56,7 +56,7 @@ namespace GARTARO.C1.UI.Framework.Utilities
     }
 
 
-    public static IEnumerable<T> FindVisualChildrenOfType<T>(DependencyObject argObj) where T : DependencyObject
+    public static IEnumerable<T> FindVisualChildrenOfType<T>(this DependencyObject argObj) where T : DependencyObject
     {
       if (argObj == null)
         yield break;

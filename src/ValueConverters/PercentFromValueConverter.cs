@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
 
-using GARTARO.C1.Framework.Log;
+using GARTARO.C1.Framework;
 
 namespace GARTARO.C1.UI.Framework.ValueConverters
 {
@@ -17,7 +17,7 @@ namespace GARTARO.C1.UI.Framework.ValueConverters
             }
             catch (Exception ex)
             {
-                Log.LogException(TraceLevel.Info, TraceTag.Unknown, ex, "Convert thrown excepction. The value will fallback to default binded value");
+                Log.LogException(Log.TraceLevel.Info, Log.TraceTag.Unknown, ex, "Convert thrown excepction. The value will fallback to default binded value");
             }
             return argValue;
         }

@@ -50,7 +50,7 @@ namespace GARTARO.C1.UI.Framework.ValueConverters.Generic
                 return this.False;
             }
 
-            var op = argParameter is BOp op1 ? op1 : BOp.NONE;
+            var op = argParameter is BOp op1 ? op1 : BOp.AND;
 
             var booleanResult = op != BOp.OR;
             foreach (var booleanValue in argValues)
@@ -66,7 +66,7 @@ namespace GARTARO.C1.UI.Framework.ValueConverters.Generic
                         break;
                 }
 
-                if (op == BOp.NONE && !booleanResult || op == BOp.OR && booleanResult)
+                if (op == BOp.AND && !booleanResult || op == BOp.OR && booleanResult)
                 {
                     break;
                 }

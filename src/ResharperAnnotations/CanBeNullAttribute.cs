@@ -1,0 +1,8 @@
+using System;
+
+namespace GARTARO.ResharperAnnotations
+{
+    public sealed class CanBeNullAttribute : Attribute
+    {
+    }
+}

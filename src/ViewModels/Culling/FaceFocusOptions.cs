@@ -1,0 +1,8 @@
+namespace GARTARO.C1.ViewModels.Culling
+{
+    public enum FaceFocusOptions
+    {
+        None,
+        Zoom
+    }
+}

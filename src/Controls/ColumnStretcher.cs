@@ -206,7 +206,7 @@ namespace GARTARO.C1.UI.Framework.Controls
                 if (!double.IsNaN(virtualColumn.Width))
                 {
                     double adjust = System.Math.Min(overflow, (virtualColumn.Width - GetMinWidth(virtualColumn)));
-                    virtualColumn.Width = virtualColumn.ActualWidth - adjust;
+                    virtualColumn.Width = virtualColumn.Width - adjust;
                     overflow -= adjust;
                 }
             }

@@ -24,6 +24,7 @@ namespace GARTARO.C1.UI.Framework.Controls
 
         protected override void OnOpened(EventArgs argEventArgs)
         {
+            base.OnOpened(argEventArgs);
             UpdateWindow();
         }
 
@@ -45,8 +46,8 @@ namespace GARTARO.C1.UI.Framework.Controls
                                 Topmost ? Win32Window.HWND_TOPMOST : Win32Window.HWND_NOTOPMOST,
                                 rect.Left,
                                 rect.Top,
-                                (int) Width,
-                                (int) Height,
+                                rect.Right - rect.Left,
+                                rect.Bottom - rect.Top,
                                 Win32Window.SWP_NOACTIVATE);
             }
         }

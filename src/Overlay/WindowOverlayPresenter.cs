@@ -38,12 +38,14 @@ namespace GARTARO.C1.UI.Framework.Overlay
 
     public void ShowOverlay()
     {
+      m_overlayHideTimer.Stop();
       m_overlay.Show();
       m_overlayShowTimer.Start();
     }
 
     public void HideOverlay()
     {
+      m_overlayShowTimer.Stop();
       m_overlay.Opacity = 0;
       m_overlayHideTimer.Start();
     }

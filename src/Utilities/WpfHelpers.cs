@@ -148,7 +148,7 @@ namespace GARTARO.C1.UI.Framework.Utilities
       if (argObj == null)
         yield break;
 
-      var parent = argObj.Parent;
+      var parent = argObj.Parent ?? VisualTreeHelper.GetParent(argObj);
       while (parent != null)
       {
         if (parent is T castedParent)

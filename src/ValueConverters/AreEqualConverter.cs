@@ -12,7 +12,7 @@ namespace GARTARO.C1.UI.Framework.ValueConverters
             if (argValues == null || argValues.Length < 2) // All fields are mandatory, return false in this case
                 return false;
 
-            return argValues.Skip(1).All(v => argValues[0].Equals(v));
+            return argValues.Skip(1).All(v => Equals(argValues[0], v));
         }
 
         public object[] ConvertBack(object argValue, Type[] argTargetType, object argParameter, CultureInfo argCulture)

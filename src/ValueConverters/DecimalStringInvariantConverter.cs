@@ -9,7 +9,7 @@ namespace GARTARO.C1.UI.Framework.ValueConverters
     {
         public object Convert(object argValue, Type argTargetType, object argParameter, CultureInfo argCulture)
         {
-            decimal.TryParse(argValue.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture, out decimal resultValue);
+            decimal.TryParse(argValue?.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture, out decimal resultValue);
             return resultValue;
         }
 

@@ -1,6 +1,7 @@
 using GARTARO.C1.ViewModels.Culling;
 using System;
 using System.Globalization;
+using System.Windows;
 using System.Windows.Data;
 using System.Windows.Media;
 
@@ -13,7 +14,7 @@ namespace GARTARO.C1.UI.Framework.ValueConverters
         {
             if (!(argValue is FaceFocusOptions))
             {
-                return false;
+                return DependencyProperty.UnsetValue;
             }
 
             FaceFocusOptions isZoomed = (FaceFocusOptions)argValue;

@@ -16,7 +16,7 @@ namespace GARTARO.C1.UI.Framework.ValueConverters
 
         public object ConvertBack(object argO, Type argType, object argParameter, CultureInfo argCulture)
         {
-            return new NotSupportedException("LevelToIndentConverter does not implement ConvertBack!");
+            throw new NotSupportedException("LevelToIndentConverter does not implement ConvertBack!");
         }
     }
 }

@@ -12,7 +12,7 @@ public class SelectedItemIndexToFillColorConverter : IMultiValueConverter
     {
         if (parameter is Brush[] brushes)
         {
-            var indexes = values.Cast<int>().ToList();
+            var indexes = values.OfType<int>().ToList();
             return indexes.Any(i => i != indexes[0]) ? brushes[1] : brushes[0];
         }
 

@@ -17,7 +17,7 @@ public class StringToAnyConverter : IValueConverter
     {
         if (!(argValue is string targetString))
         {
-            return this.NoMatch;
+            return this.IsNullChecker && argValue == null ? this.Matched : this.NoMatch;
         }
 
         if (this.IsNullChecker)

@@ -11,7 +11,7 @@ namespace GARTARO.C1.UI.Framework.Tests
         {
             var blend = HSVGradientBrush.CreateInterpolatedColorList(0, 240, 1, 1, 1, 1, 3);
             Assert.Equal(new[] { Color.FromArgb(255, 0, 0), Color.FromArgb(0, 255, 0), Color.FromArgb(0, 0, 255) }, blend.Colors);
-            Assert.Equal(new[] { 0f, 1f / 3f, 1f }, blend.Positions);
+            Assert.Equal(new[] { 0f, 0.5f, 1f }, blend.Positions);
 
             // From 300 through 360 to 60: magenta, red, yellow.
             var wrapped = HSVGradientBrush.CreateInterpolatedColorList(300, 60, 1, 1, 1, 1, 3);

@@ -51,7 +51,7 @@ namespace GARTARO.C1.UI.Framework.Behaviors.GridView
                 return;
             }
 
-            column.Width = m_widthClamper.Clamp(column.ActualWidth);
+            column.Width = m_widthClamper.Clamp(double.IsNaN(column.Width) ? column.ActualWidth : column.Width);
         }
 
         private Clamper<double> m_widthClamper = new Clamper<double>(0, double.PositiveInfinity);

@@ -24,6 +24,6 @@ public class CaseConverter : IValueConverter
 
     public object ConvertBack(object argValue, Type argTargetType, object argParameter, CultureInfo argCulture)
     {
-        return new NotSupportedException("CaseConverter does not implement ConvertBack!");
+        throw new NotSupportedException("CaseConverter does not implement ConvertBack!");
     }
 }

@@ -18,7 +18,7 @@ public class PercentageToVisibilityConverter: IValueConverter
     {
         if (!(value is double percentage))
         {
-            return double.NaN;
+            return DependencyProperty.UnsetValue;
         }
         
         return percentage <= this.Threshold? this.VisibilityBelow : this.VisibilityAbove;

@@ -196,17 +196,17 @@ namespace GARTARO.C1.UI.Framework.Controls
 
             double overflow = argColumns.Sum(c => c.ActualWidth) - argAvailableSpace;
 
-            foreach (GridViewColumn virtualColumn in argColumns)
+            foreach (GridViewColumn column in argColumns)
             {
                 if (overflow <= 0)
                 {
                     return;
                 }
 
-                if (!double.IsNaN(virtualColumn.Width))
+                if (!double.IsNaN(column.Width))
                 {
-                    double adjust = System.Math.Min(overflow, (virtualColumn.Width - GetMinWidth(virtualColumn)));
-                    virtualColumn.Width = virtualColumn.Width - adjust;
+                    double adjust = System.Math.Min(overflow, (column.Width - GetMinWidth(column)));
+                    column.Width = column.Width - adjust;
                     overflow -= adjust;
                 }
             }

@@ -9,12 +9,12 @@ namespace GARTARO.C1.UI.Framework.ValueConverters
     {
         private const double c_indentSize = 19;
 
-        public object Convert(object argO, Type argType, object argParameter, CultureInfo argCulture)
+        public object Convert(object argValue, Type argType, object argParameter, CultureInfo argCulture)
         {
-            return new Thickness((int)argO * c_indentSize, 0, 0, 0);
+            return new Thickness((int)argValue * c_indentSize, 0, 0, 0);
         }
 
-        public object ConvertBack(object argO, Type argType, object argParameter, CultureInfo argCulture)
+        public object ConvertBack(object argValue, Type argType, object argParameter, CultureInfo argCulture)
         {
             throw new NotSupportedException("LevelToIndentConverter does not implement ConvertBack!");
         }

@@ -21,10 +21,10 @@ public class SizeToCenterConverter : IMultiValueConverter
             return null;
         }
 
-        var height = (double)argValues[0];
-        var width = (double)argValues[1];
+        var width = (double)argValues[0];
+        var height = (double)argValues[1];
 
-        return new Point(height / 2, width / 2);
+        return new Point(width / 2, height / 2);
     }
 
     public object[] ConvertBack(object argValue, Type[] argTargetTypes, object argParameter, CultureInfo argCulture)

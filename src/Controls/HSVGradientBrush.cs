@@ -96,7 +96,7 @@ namespace GARTARO.C1.UI.Framework.Controls
                 blend.Colors[i] = c;
 
                 // Set blend positions
-                blend.Positions[i] = (float)i / stepCountF;
+                blend.Positions[i] = i / stepCountF;
 
                 // Calculate next step
                 hueStart = hueStart + hueDelta;

@@ -13,12 +13,10 @@ namespace GARTARO.C1.UI.Framework.ValueConverters
     {
         public object Convert(object argValue, Type argTargetType, object argParameter, CultureInfo argCulture)
         {
-            if (!(argValue is System.Drawing.Bitmap))
+            if (!(argValue is System.Drawing.Bitmap bitmap))
             {
                 return argValue;
             }
-
-            System.Drawing.Bitmap bitmap = (System.Drawing.Bitmap)argValue;
 
             using (var memory = new MemoryStream())
             {

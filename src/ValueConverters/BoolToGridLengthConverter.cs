@@ -13,12 +13,10 @@ namespace GARTARO.C1.UI.Framework.ValueConverters
 
         public object Convert(object argValue, Type argTargetType, object argParameter, CultureInfo argCulture)
         {
-            if (!(argValue is bool))
+            if (!(argValue is bool value))
             {
                 return null;
             }
-
-            bool value = (bool)argValue;
 
             return value ? GridLengthWhenTrue : GridLengthWhenFalse;
         }

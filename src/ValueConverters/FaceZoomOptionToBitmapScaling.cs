@@ -12,14 +12,12 @@ namespace GARTARO.C1.UI.Framework.ValueConverters
     {
         public object Convert(object argValue, Type argTargetType, object argParameter, CultureInfo argCulture)
         {
-            if (!(argValue is FaceFocusOptions))
+            if (!(argValue is FaceFocusOptions focusOption))
             {
                 return DependencyProperty.UnsetValue;
             }
 
-            FaceFocusOptions isZoomed = (FaceFocusOptions)argValue;
-
-            return isZoomed == FaceFocusOptions.Zoom ? BitmapScalingMode.NearestNeighbor : BitmapScalingMode.Linear;
+            return focusOption == FaceFocusOptions.Zoom ? BitmapScalingMode.NearestNeighbor : BitmapScalingMode.Linear;
         }
 
         public object ConvertBack(object argValue, Type argTargetType, object argParameter, CultureInfo argCulture)

@@ -20,7 +20,7 @@ namespace GARTARO.C1.UI.Framework.ValueConverters
             var hsv = argValues[0] as HsvGradientExtension;
             if (hsv == null)
                 return null;
-            var steps = (double)(argValues.Length >= 2 && argValues[1] is double d ? d : 2);
+            var steps = argValues.Length >= 2 && argValues[1] is double d ? d : c_minimumSteps;
 
             return GenerateGradientStops(hsv.H1, hsv.H2, hsv.S1, hsv.S2, hsv.V1, hsv.V2, (int)steps);
         }
@@ -33,12 +33,12 @@ namespace GARTARO.C1.UI.Framework.ValueConverters
         public static GradientStopCollection GenerateGradientStops(float argH1, float argH2, float argS1, float argS2, float argV1, float argV2, int argSteps = c_minimumSteps)
         {
             var result = new GradientStopCollection();
-            var cb = HSVGradientBrush.CreateInterpolatedColorList(argH1, argH2, argS1 / 100f, argS2 / 100f, argV1 / 100f, argV2 / 100f, argSteps < c_minimumSteps ? c_minimumSteps : argSteps);
-            if (cb?.Colors != null && cb.Positions != null)
+            var colorBlend = HSVGradientBrush.CreateInterpolatedColorList(argH1, argH2, argS1 / 100f, argS2 / 100f, argV1 / 100f, argV2 / 100f, argSteps < c_minimumSteps ? c_minimumSteps : argSteps);
+            if (colorBlend?.Colors != null && colorBlend.Positions != null)
             {
-                for (var i = 0; i < cb.Colors.Length; i++)
+                for (var i = 0; i < colorBlend.Colors.Length; i++)
                 {
-                    result.Add(new GradientStop(cb.Colors[i].ToWpfColor(), (double)cb.Positions[i]));
+                    result.Add(new GradientStop(colorBlend.Colors[i].ToWpfColor(), colorBlend.Positions[i]));
                 }
             }
 

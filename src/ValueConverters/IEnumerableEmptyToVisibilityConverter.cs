@@ -15,8 +15,7 @@ namespace GARTARO.C1.UI.Framework.ValueConverters
 
         public object Convert(object argValue, Type argTargetType, object argParameter, CultureInfo argCulture)
         {
-            var valueAsCollection = argValue as IEnumerable;
-            return !(argValue is IEnumerable) || valueAsCollection.IsNullOrEmpty() ? NullOrEmpty : WithElements;
+            return !(argValue is IEnumerable valueAsCollection) || valueAsCollection.IsNullOrEmpty() ? NullOrEmpty : WithElements;
         }
 
         public object ConvertBack(object argValue, Type argTargetType, object argParameter, CultureInfo argCulture)

@@ -18,8 +18,7 @@ public class IsEqualOrGreaterThanConverter : IValueConverter
             throw new InvalidDataException("parameter must not be null. Please set a Converter Parameter");
         var valueAsInt = (int)value;
         var parameterAsInt = int.Parse(parameter.ToString());
-        var result = valueAsInt >= parameterAsInt;
-        return result;
+        return valueAsInt >= parameterAsInt;
     }
 
     public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
